@@ -37,18 +37,13 @@ namespace SmartEnergySaver
             numCpuLoad.Controls[0].Visible = false;
             numCpuLoad.Controls[1].MinimumSize = new Size(numCpuLoad.Controls[0].Width + numCpuLoad.Controls[1].Width, 0);
 
-            // Both threshold controls bind to the whole data source (empty member), so moving
-            // either one updates the other. The trackbar runs from 0 to 100, which matches the
-            // numeric box's default range.
-            CpuThresholdSource.DataSource = numCpuThreshold.Value;
-            numCpuThreshold.DataBindings.Add("Value", CpuThresholdSource, "", true, DataSourceUpdateMode.OnPropertyChanged);
-            trkCpuThreshold.DataBindings.Add("Value", CpuThresholdSource, "", true, DataSourceUpdateMode.OnPropertyChanged);
+            // The trackbar binds to the numeric box's Value, so moving either one updates the
+            // other. The trackbar runs from 0 to 100, which matches the numeric box's default range.
+            trkCpuThreshold.DataBindings.Add("Value", numCpuThreshold, "Value", true, DataSourceUpdateMode.OnPropertyChanged);
 
-            // The progress bar mirrors the load value through the shared source. Writing
+            // The progress bar mirrors the load value through its binding to the load box. Writing
             // numCpuLoad.Value is then enough to update both controls.
-            CpuLoadSource.DataSource = numCpuLoad.Value;
-            numCpuLoad.DataBindings.Add("Value", CpuLoadSource, "", true, DataSourceUpdateMode.OnPropertyChanged);            
-            progressCpuLoad.DataBindings.Add("Value", CpuLoadSource, "", true, DataSourceUpdateMode.OnPropertyChanged);
+            progressCpuLoad.DataBindings.Add("Value", numCpuLoad, "Value", true, DataSourceUpdateMode.OnPropertyChanged);
         }
         public void Initialize(string p_Parameters)
         {
