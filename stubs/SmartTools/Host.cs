@@ -16,10 +16,8 @@ namespace SmartTools
         {
             _Plugin = p_Plugin;
             Text = "SmartTools";
-            ClientSize = new System.Drawing.Size(800, 430);
 
             var tabs = new TabControl { Dock = DockStyle.Fill };
-            tabs.TabPages.Add((TabPage)_Plugin.ReturnPluginTab());
             var menu = new MenuStrip();
             var pluginMenu = new ToolStripMenuItem("Plugin");
             pluginMenu.DropDownItems.Add("Nach Updates suchen", null, (s, e) => _Plugin.UpdateCheck());
@@ -29,6 +27,10 @@ namespace SmartTools
             Controls.Add(tabs);
             Controls.Add(menu);
             MainMenuStrip = menu;
+            // The window takes the size at which the tab page keeps the size its own form gave it.
+            var page = (TabPage)_Plugin.ReturnPluginTab();
+            ClientSize += page.Size - tabs.DisplayRectangle.Size;
+            tabs.TabPages.Add(page);
 
             Shown += (s, e) => _Plugin.Initialize("");
             FormClosing += (s, e) =>
