@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 
 namespace SmartEnergySaver
@@ -13,12 +14,12 @@ namespace SmartEnergySaver
         internal uint th32ProcessID;
         internal uint GlblcntUsage;
         internal uint ProccntUsage;
-        internal int modBaseAddr;
+        internal IntPtr modBaseAddr;
         internal uint modBaseSize;
-        internal int hModule;
+        internal IntPtr hModule;
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
         internal string szModule;
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
         internal string szExePath;
     };
 }

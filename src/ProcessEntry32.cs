@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 
 namespace SmartEnergySaver
@@ -11,7 +12,7 @@ namespace SmartEnergySaver
         internal uint dwSize;
         internal uint cntUsage;
         internal uint th32ProcessID;
-        internal int th32DefaultHeapID;
+        internal IntPtr th32DefaultHeapID;
         internal uint th32ModuleID;
         internal uint cntThreads;
         internal uint th32ParentProcessID;

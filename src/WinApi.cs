@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 
 namespace SmartEnergySaver
@@ -12,20 +13,20 @@ namespace SmartEnergySaver
         internal static uint TH32CS_SNAPMODULE = 0x00000008;
 
         [DllImport("kernel32.dll")]
-        internal static extern int CreateToolhelp32Snapshot(uint flags, uint processId);
+        internal static extern IntPtr CreateToolhelp32Snapshot(uint flags, uint processId);
         [DllImport("kernel32.dll")]
-        internal static extern bool Process32First(int hSnapshot, ref ProcessEntry32 processEntry);
+        internal static extern bool Process32First(IntPtr hSnapshot, ref ProcessEntry32 processEntry);
         [DllImport("kernel32.dll")]
-        internal static extern bool Process32Next(int hSnapshot, ref ProcessEntry32 processEntry);
+        internal static extern bool Process32Next(IntPtr hSnapshot, ref ProcessEntry32 processEntry);
         [DllImport("kernel32.dll")]
-        internal static extern bool Module32First(int hSnapshot, ref ModuleEntry32 lpme);
+        internal static extern bool Module32First(IntPtr hSnapshot, ref ModuleEntry32 lpme);
         [DllImport("kernel32.dll")]
-        internal static extern bool Module32Next(int hSnapshot, ref ModuleEntry32 lpme);
+        internal static extern bool Module32Next(IntPtr hSnapshot, ref ModuleEntry32 lpme);
         /// <summary>
         /// Every snapshot handle from CreateToolhelp32Snapshot needs closing here once enumeration
         /// ends.
         /// </summary>
         [DllImport("kernel32.dll")]
-        internal static extern bool CloseHandle(int hObject);
+        internal static extern bool CloseHandle(IntPtr hObject);
     }
 }

@@ -3,6 +3,7 @@
  * A process snapshot lists every process with szExeFile set to the file name of its executable
  * (the command name where the executable can't be read, as for kernel threads). */
 #include <ctype.h>
+#include <stdint.h>
 #include <dirent.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -13,10 +14,10 @@
 #define MAX_PATH 260
 #define MAX_SNAPSHOTS 64
 
-/* The layout of ProcessEntry32 in the plug-in: 32-bit fields, then the ANSI file name. */
+/* The native layout of PROCESSENTRY32: 32-bit fields but the pointer-sized heap ID, then the ANSI file name. */
 typedef struct {
     unsigned int dwSize, cntUsage, th32ProcessID;
-    int th32DefaultHeapID;
+    uintptr_t th32DefaultHeapID;
     unsigned int th32ModuleID, cntThreads, th32ParentProcessID;
     int pcPriClassBase;
     unsigned int dwFlags;
@@ -29,6 +30,14 @@ typedef struct {
 } SNAPSHOT;
 
 static SNAPSHOT *snapshots[MAX_SNAPSHOTS];
+
+/* A handle is the snapshot's address, pointer-sized as a HANDLE is; its slot, or -1 for none. */
+static int slot(intptr_t handle)
+{
+    for (int i = 0; i < MAX_SNAPSHOTS; i++)
+        if (snapshots[i] && (intptr_t)snapshots[i] == handle) return i;
+    return -1;
+}
 
 static void exe_name(const char *pid, char *name)
 {
@@ -50,7 +59,7 @@ static void exe_name(const char *pid, char *name)
     }
 }
 
-int CreateToolhelp32Snapshot(unsigned int flags, unsigned int processId)
+intptr_t CreateToolhelp32Snapshot(unsigned int flags, unsigned int processId)
 {
     (void)processId;
     int handle = 0;
@@ -76,36 +85,39 @@ int CreateToolhelp32Snapshot(unsigned int flags, unsigned int processId)
     }
     closedir(proc);
     snapshots[handle] = snapshot;
-    return handle + 1;
+    return (intptr_t)snapshot;
 }
 
-static int copy_next(int hSnapshot, PROCESSENTRY32 *entry)
+static int copy_next(intptr_t hSnapshot, PROCESSENTRY32 *entry)
 {
-    if (hSnapshot < 1 || hSnapshot > MAX_SNAPSHOTS || !snapshots[hSnapshot - 1]) return 0;
+    int handle = slot(hSnapshot);
+    if (handle < 0) return 0;
     if (entry->dwSize < sizeof(PROCESSENTRY32)) return 0;
-    SNAPSHOT *snapshot = snapshots[hSnapshot - 1];
+    SNAPSHOT *snapshot = snapshots[handle];
     if (snapshot->next >= snapshot->count) return 0;
     *entry = snapshot->entries[snapshot->next++];
     entry->dwSize = sizeof(PROCESSENTRY32);
     return 1;
 }
 
-int Process32First(int hSnapshot, PROCESSENTRY32 *entry)
+int Process32First(intptr_t hSnapshot, PROCESSENTRY32 *entry)
 {
-    if (hSnapshot >= 1 && hSnapshot <= MAX_SNAPSHOTS && snapshots[hSnapshot - 1]) snapshots[hSnapshot - 1]->next = 0;
+    int handle = slot(hSnapshot);
+    if (handle >= 0) snapshots[handle]->next = 0;
     return copy_next(hSnapshot, entry);
 }
 
-int Process32Next(int hSnapshot, PROCESSENTRY32 *entry)
+int Process32Next(intptr_t hSnapshot, PROCESSENTRY32 *entry)
 {
     return copy_next(hSnapshot, entry);
 }
 
-int CloseHandle(int hObject)
+int CloseHandle(intptr_t hObject)
 {
-    if (hObject < 1 || hObject > MAX_SNAPSHOTS || !snapshots[hObject - 1]) return 0;
-    free(snapshots[hObject - 1]->entries);
-    free(snapshots[hObject - 1]);
-    snapshots[hObject - 1] = NULL;
+    int handle = slot(hObject);
+    if (handle < 0) return 0;
+    free(snapshots[handle]->entries);
+    free(snapshots[handle]);
+    snapshots[handle] = NULL;
     return 1;
 }
