@@ -452,7 +452,7 @@ namespace SmartEnergySaver
         private void _MainFunctions_PowerplanHPActivated()
         {
             indicatorES.BackColor = TRANSPARENT;
-            indicatorHP.BackColor = Color.LightGreen; ;
+            indicatorHP.BackColor = Color.LightGreen;
         }
         private void _MainFunctions_PowerplanESActivated()
         {
@@ -476,7 +476,7 @@ namespace SmartEnergySaver
                     // is selected and the combo box stays empty.
                     if (((PowerplanItem)i).Guid == _MainFunctions.Config.General.GuidPowerPlanES)
                     {
-                        cmbPowerplanES.SelectedItem = (PowerplanItem)i;
+                        cmbPowerplanES.SelectedItem = i;
                     }
                 }
             };
@@ -491,7 +491,7 @@ namespace SmartEnergySaver
                 {
                     if (((PowerplanItem)i).Guid == _MainFunctions.Config.General.GuidPowerPlanHP)
                     {
-                        cmbPowerplanHP.SelectedItem = (PowerplanItem)i;
+                        cmbPowerplanHP.SelectedItem = i;
                     }
                 }
             };
