@@ -21,8 +21,6 @@ namespace SmartEnergySaver
         private System.Windows.Forms.Label lblPowerplanES;
         private System.Windows.Forms.Panel panelRight;
         private System.Windows.Forms.Timer cpuLoadTimer;
-        private System.Windows.Forms.BindingSource CpuThresholdSource;
-        private System.Windows.Forms.BindingSource CpuLoadSource;        
         private System.Windows.Forms.GroupBox groupActivity;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.TextBox txtInactiveFor;
@@ -124,8 +122,6 @@ namespace SmartEnergySaver
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.dummyMenu = new System.Windows.Forms.MenuStrip();
             this.cpuLoadTimer = new System.Windows.Forms.Timer(this.components);
-            this.CpuThresholdSource = new System.Windows.Forms.BindingSource(this.components);
-            this.CpuLoadSource = new System.Windows.Forms.BindingSource(this.components);            
             this.inactivityTimer = new System.Windows.Forms.Timer(this.components);
             this.processTimer = new System.Windows.Forms.Timer(this.components);
             this.PluginSmartEnergySaver.SuspendLayout();
@@ -151,8 +147,6 @@ namespace SmartEnergySaver
             ((System.ComponentModel.ISupportInitialize)(this.numCpuThreshold)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.trkCpuThreshold)).BeginInit();
             this.tabControl1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.CpuThresholdSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.CpuLoadSource)).BeginInit();
             this.SuspendLayout();
             // 
             // PluginSmartEnergySaver
@@ -739,8 +733,6 @@ namespace SmartEnergySaver
             ((System.ComponentModel.ISupportInitialize)(this.numCpuThreshold)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.trkCpuThreshold)).EndInit();
             this.tabControl1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.CpuThresholdSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.CpuLoadSource)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
